@@ -1,0 +1,7 @@
+namespace ModbusConfigurationUtility
+{
+    public class DeviceIdendityInfo
+    {
+        public int id { get; set; }
+    }
+}
