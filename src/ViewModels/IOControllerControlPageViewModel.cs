@@ -9,10 +9,10 @@ namespace ModbusConfigurationUtility.ViewModels
         private int m_deviceid;
         private DeviceIdendityInfo m_deviceinfo;
 
-        public IOControllerControlPageViewModel(SerialPort serialPort, DeviceIdendityInfo deviceid)
+        public IOControllerControlPageViewModel(SerialPort serialPort, DeviceIdendityInfo deviceinfo)
         {
             m_port = serialPort;
-            m_deviceinfo = deviceid;
+            m_deviceinfo = deviceinfo;
             m_deviceid = m_deviceinfo.id;
         }
     }

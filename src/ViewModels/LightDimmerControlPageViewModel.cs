@@ -9,10 +9,10 @@ namespace ModbusConfigurationUtility.ViewModels
         private int m_deviceid;
         private DeviceIdendityInfo m_deviceinfo;
 
-        public LightDimmerControlPageViewModel(SerialPort serialPort, DeviceIdendityInfo deviceid)
+        public LightDimmerControlPageViewModel(SerialPort serialPort, DeviceIdendityInfo deviceinfo)
         {
             m_port = serialPort;
-            m_deviceinfo = deviceid;
+            m_deviceinfo = deviceinfo;
             m_deviceid = m_deviceinfo.id;
         }
     }

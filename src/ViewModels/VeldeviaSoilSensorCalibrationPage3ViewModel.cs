@@ -42,10 +42,10 @@ namespace ModbusConfigurationUtility.ViewModels
         [ObservableProperty]
         private string buttontext = "Update";
 
-        public VeldeviaSoilSensorCalibrationPage3ViewModel(SerialPort serialPort, DeviceIdendityInfo deviceid)
+        public VeldeviaSoilSensorCalibrationPage3ViewModel(SerialPort serialPort, DeviceIdendityInfo deviceinfo)
         {
             m_port = serialPort;
-            m_deviceinfo = deviceid;
+            m_deviceinfo = deviceinfo;
             m_deviceid = m_deviceinfo.id;
         }
         [RelayCommand]
