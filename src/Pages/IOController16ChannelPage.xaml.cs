@@ -1,15 +1,19 @@
+using System.IO.Ports;
+using System.Windows.Controls;
+using ModbusConfigurationUtility.ViewModels;
+
 namespace ModbusConfigurationUtility.Pages
 {
-    public partial class IOController16ChannelPage : System.Windows.Controls.Page
+    public partial class IOController16ChannelPage : Page
     {
         /// <summary>
         /// The view model gets the shared port. This page neither opens nor closes it.
         /// </summary>
-        public IOController16ChannelPage(System.IO.Ports.SerialPort serialPort, DeviceIdendityInfo device)
+        public IOController16ChannelPage(SerialPort serialPort, DeviceIdendityInfo device)
         {
             InitializeComponent();
 
-            DataContext = new ModbusConfigurationUtility.ViewModels.IOController16ChannelViewModel(serialPort, device);
+            DataContext = new IOController16ChannelViewModel(serialPort, device);
         }
     }
 }

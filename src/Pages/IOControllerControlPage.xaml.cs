@@ -1,12 +1,16 @@
+using System.IO.Ports;
+using System.Windows.Controls;
+using ModbusConfigurationUtility.ViewModels;
+
 namespace ModbusConfigurationUtility.Pages {
-    public partial class IOControllerControlPage : System.Windows.Controls.Page {
+    public partial class IOControllerControlPage : Page {
         /// <summary>
         /// Bindings resolve against this view model. The port is only passed on, not opened here.
         /// </summary>
-        public IOControllerControlPage(System.IO.Ports.SerialPort serialPort, DeviceIdendityInfo device) {
+        public IOControllerControlPage(SerialPort serialPort, DeviceIdendityInfo device) {
             InitializeComponent();
 
-            DataContext = new ModbusConfigurationUtility.ViewModels.IOControllerControlPageViewModel(serialPort, device);
+            DataContext = new IOControllerControlPageViewModel(serialPort, device);
         }
     }
 }

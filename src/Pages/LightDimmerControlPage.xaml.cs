@@ -1,15 +1,19 @@
+using System.IO.Ports;
+using System.Windows.Controls;
+using ModbusConfigurationUtility.ViewModels;
+
 namespace ModbusConfigurationUtility.Pages
 {
-    public partial class LightDimmerControlPage : System.Windows.Controls.Page
+    public partial class LightDimmerControlPage : Page
     {
         /// <summary>
         /// The view model gets the caller's port. This page never opens or closes it.
         /// </summary>
-        public LightDimmerControlPage(System.IO.Ports.SerialPort serialPort, DeviceIdendityInfo device)
+        public LightDimmerControlPage(SerialPort serialPort, DeviceIdendityInfo device)
         {
             InitializeComponent();
 
-            DataContext = new ModbusConfigurationUtility.ViewModels.LightDimmerControlPageViewModel(serialPort, device);
+            DataContext = new LightDimmerControlPageViewModel(serialPort, device);
         }
     }
 }
